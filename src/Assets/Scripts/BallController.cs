@@ -50,14 +50,14 @@ public class BallController : MonoBehaviour
             x = -1;
             y = -1;
             score1++;
-            Score1.text = score1 + "";
+            Score1.text = score1.ToString();
         }
         else if (col.gameObject.name == "Goal2")
         {
             x = 1;
             y = 1;
             score2++;
-            Score2.text = score2 + "";
+            Score2.text = score2.ToString();
         }
         transform.position = new Vector2(0, 0);
         speed = 4;
