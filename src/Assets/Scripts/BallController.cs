@@ -33,7 +33,6 @@ public class BallController : MonoBehaviour
             y = Random.Range(-1f, 1f);
             rb.velocity = new Vector2(x * speed, y * speed);
         }
-
         else
         {
             y *= -1;
